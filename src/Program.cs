@@ -1,0 +1,37 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace runprocesses
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            Process[] processList = Process.GetProcesses();
+
+            // Resolved against the working directory; an existing file is overwritten.
+            StreamWriter output = File.CreateText("process.txt");
+            
+            // The count includes System, Idle and audiodg even though their paths are skipped
+            // below.
+            output.WriteLine("You currently have " + processList.Length + " running processes, they are:");
+            
+            for (int i = 0; i < processList.Length; i++)
+            {
+                if (processList[i].ProcessName != "System" && processList[i].ProcessName != "Idle" && processList[i].ProcessName != "audiodg")
+                    output.WriteLine(processList[i].MainModule.FileName);
+            }
+
+            OperatingSystem osInfo = Environment.OSVersion;
+            // Major version 6 spans Vista through 8.1; audiodg was excluded above, so only these
+            // versions list its path.
+            if (osInfo.Version.Major == 6)
+                output.WriteLine(@"C:\windows\system32\Audiodg.exe");
+
+            output.Close();
+
+            Console.WriteLine("Process list has been written to the file.");
+        }
+    }
+}
