@@ -19,7 +19,7 @@ namespace runprocesses
             
             for (int i = 0; i < processList.Length; i++)
             {
-                if (processList[i].ProcessName != "System" && processList[i].ProcessName != "Idle" && processList[i].ProcessName != "audiodg")
+                if (processList[i].ProcessName != "System" && processList[i].ProcessName != "Idle" && processList[i].ProcessName != "audiodg" && processList[i].MainModule != null)
                     output.WriteLine(processList[i].MainModule.FileName);
             }
 
