@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 
@@ -19,8 +20,15 @@ namespace runprocesses
             
             for (int i = 0; i < processList.Length; i++)
             {
-                if (processList[i].ProcessName != "System" && processList[i].ProcessName != "Idle" && processList[i].ProcessName != "audiodg" && processList[i].MainModule != null)
-                    output.WriteLine(processList[i].MainModule.FileName);
+                try
+                {
+                    if (processList[i].ProcessName != "System" && processList[i].ProcessName != "Idle" && processList[i].ProcessName != "audiodg" && processList[i].MainModule != null)
+                        output.WriteLine(processList[i].MainModule.FileName);
+                }
+                catch (Win32Exception)
+                {
+                    // A process this user cannot open (a protected service, another bitness) has no path to list.
+                }
             }
 
             OperatingSystem osInfo = Environment.OSVersion;
